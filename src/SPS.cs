@@ -107,7 +107,7 @@ namespace SPS
 		private string Kabel_Index12 = "0";
 		private int ImageCnt = 1;
 
-		private readonly string ImagePath = Application.StartupPath + @"\\";
+		private readonly string ImagePath = Application.StartupPath + System.IO.Path.DirectorySeparatorChar;
 		private double PradSuma = 0;
 
 		private System.ComponentModel.IContainer components;
