@@ -16,12 +16,11 @@ namespace SPS.Tests
 	{
 		private SPS form;
 
-		private SPS Open(string culture = "")
+		private void Open(string culture = "")
 		{
 			Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
 			form = new SPS();
 			form.Show();
-			return form;
 		}
 
 		private T C<T>(string name) where T : Control
@@ -32,6 +31,16 @@ namespace SPS.Tests
 		private string Text(string name)
 		{
 			return C<TextBox>(name).Text;
+		}
+
+		/// <summary>
+		/// Output n's cable drop and the voltages left at the load on the supply and on battery.
+		/// </summary>
+		private void AssertOutput(int n, string drop, string onSupply, string onBattery)
+		{
+			Assert.Equal(drop, Text("SpadekVTxt" + n));
+			Assert.Equal(onSupply, Text("NapiecieVTxt" + n));
+			Assert.Equal(onBattery, Text("NapiecieLTxt" + n));
 		}
 
 		private void Set(string name, decimal value)
@@ -53,9 +62,7 @@ namespace SPS.Tests
 			Assert.Equal(23m, C<NumericUpDown>("NapiecieLUpDown").Value);
 			for (int n = 1; n <= 12; n++)
 				Assert.Equal(7, C<ComboBox>("PrzekrojCmb" + n).Items.Count);
-			Assert.Equal("0.00", Text("SpadekVTxt1"));
-			Assert.Equal("27.20", Text("NapiecieVTxt1"));
-			Assert.Equal("23.00", Text("NapiecieLTxt1"));
+			AssertOutput(1, "0.00", "27.20", "23.00");
 			Assert.Equal("0.0", Text("PradSumaTxt"));
 			Assert.Equal("1.2", Text("AkuPojMinTxt"));
 			Assert.Equal("3.1", Text("AkuPojTxt"));
@@ -73,9 +80,7 @@ namespace SPS.Tests
 			Assert.Equal("307.2", Text("AkuPojMinTxt"));
 			Assert.Equal("387.1", Text("AkuPojTxt"));
 			// No size chosen ("----"): 0.001 ohm per leg, 10 A drops 0.02 V.
-			Assert.Equal("0.02", Text("SpadekVTxt5"));
-			Assert.Equal("27.18", Text("NapiecieVTxt5"));
-			Assert.Equal("22.98", Text("NapiecieLTxt5"));
+			AssertOutput(5, "0.02", "27.18", "22.98");
 		}
 
 		[Fact]
@@ -95,9 +100,7 @@ namespace SPS.Tests
 			C<ComboBox>("PrzekrojCmb2").SelectedValue = 15;
 			Set("DlugoscUpDown2", 20);
 			// R = 2 * 20 * 1.68e-8 / 1.5e-6 = 0.448 ohm, at 2 A 0.896 V.
-			Assert.Equal("0.90", Text("SpadekVTxt2"));
-			Assert.Equal("26.30", Text("NapiecieVTxt2"));
-			Assert.Equal("22.10", Text("NapiecieLTxt2"));
+			AssertOutput(2, "0.90", "26.30", "22.10");
 		}
 
 		[Fact]
@@ -107,9 +110,7 @@ namespace SPS.Tests
 			Set("PradUpDown1", 2);
 			Set("DlugoscUpDown1", 10);
 			C<ComboBox>("PrzekrojCmb1").SelectedValue = 15;
-			Assert.Equal("0,45", Text("SpadekVTxt1"));
-			Assert.Equal("26,75", Text("NapiecieVTxt1"));
-			Assert.Equal("22,55", Text("NapiecieLTxt1"));
+			AssertOutput(1, "0,45", "26,75", "22,55");
 		}
 
 		[Fact]
@@ -192,9 +193,7 @@ namespace SPS.Tests
 			Set("PradUpDown6", 50);
 			C<ComboBox>("PrzekrojCmb6").SelectedValue = 3;
 			Set("DlugoscUpDown6", 500);
-			Assert.Equal("27.20", Text("SpadekVTxt6"));
-			Assert.Equal("0.00", Text("NapiecieVTxt6"));
-			Assert.Equal("0.00", Text("NapiecieLTxt6"));
+			AssertOutput(6, "27.20", "0.00", "0.00");
 		}
 
 		[Fact]
