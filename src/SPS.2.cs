@@ -433,6 +433,9 @@ namespace SPS
 			// well.
 			memoryGraphics.CopyFromScreen(p.X, p.Y, 0, 0, s);
 			memoryImage.Save(ImageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+			memoryGraphics.Dispose();
+			memoryImage.Dispose();
+			graphics.Dispose();
 		}
 
 		protected override void Dispose(bool disposing)

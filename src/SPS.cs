@@ -639,11 +639,12 @@ namespace SPS
 		}
 		/// <summary>
 		/// I = P / U, for example 24 W at 12 V gives 2 A. With U = 0 the double division yields
-		/// Infinity or NaN, and Convert.ToDecimal then throws OverflowException.
+		/// Infinity or NaN, and Convert.ToDecimal then throws OverflowException. A current above
+		/// the Prad controls' common Maximum is held at it, as the controls hold a typed value.
 		/// </summary>
 		private decimal PradCalcP(double moc,double napiecie)
 		{
-			return Convert.ToDecimal(moc / napiecie);
+			return Math.Min(Convert.ToDecimal(moc / napiecie), PradUpDown1.Maximum);
 		}
 		/// <summary>
 		/// Resistance of a copper conductor, R = ρ·L / A. L is taken as given, A is in mm², and it

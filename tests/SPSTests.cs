@@ -90,6 +90,11 @@ namespace SPS.Tests
 			Set("MocUpDown3", 54.4m);
 			Assert.Equal(2m, C<NumericUpDown>("PradUpDown3").Value);
 			Assert.Equal("2.0", Text("PradSumaTxt"));
+			// 1500 W at 27.2 V would be 55 A: the current stays at its 50 A maximum.
+			Set("MocUpDown1", 1500);
+			Assert.Equal(50m, C<NumericUpDown>("PradUpDown1").Value);
+			Assert.Equal(1360m, C<NumericUpDown>("MocUpDown1").Value);
+			Assert.Equal("52.0", Text("PradSumaTxt"));
 		}
 
 		[Fact]
