@@ -374,9 +374,6 @@ namespace SPS
 			// voltages and currents have been read.
 			if (loaded == true)
 			{
-				DataRowView drv = PrzekrojCmb1.SelectedItem as DataRowView;
-				DataRow dr = (drv as DataRowView).Row;
-				DataTable dt = PrzekDT1;
 				// SelectedValue is the integer ID column, so the filter below compares numbers,
 				// for example "ID=15".
 				string SWO1 = PrzekrojCmb1.SelectedValue.ToString();
@@ -398,9 +395,6 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				DataRowView drv = PrzekrojCmb2.SelectedItem as DataRowView;
-				DataRow dr = (drv as DataRowView).Row;
-				DataTable dt = PrzekDT2;
 				string SWO1 = PrzekrojCmb2.SelectedValue.ToString();
 				DataRow[] rekords = PrzekDT2.Select("ID=" + SWO1);
 				for (int i = 0; i < rekords.Length; i++)
@@ -417,9 +411,6 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				DataRowView drv = PrzekrojCmb3.SelectedItem as DataRowView;
-				DataRow dr = (drv as DataRowView).Row;
-				DataTable dt = PrzekDT3;
 				string SWO1 = PrzekrojCmb3.SelectedValue.ToString();
 				DataRow[] rekords = PrzekDT3.Select("ID=" + SWO1);
 				for (int i = 0; i < rekords.Length; i++)
@@ -436,9 +427,6 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				DataRowView drv = PrzekrojCmb4.SelectedItem as DataRowView;
-				DataRow dr = (drv as DataRowView).Row;
-				DataTable dt = PrzekDT4;
 				string SWO1 = PrzekrojCmb4.SelectedValue.ToString();
 				DataRow[] rekords = PrzekDT4.Select("ID=" + SWO1);
 				for (int i = 0; i < rekords.Length; i++)
@@ -455,9 +443,6 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				DataRowView drv = PrzekrojCmb5.SelectedItem as DataRowView;
-				DataRow dr = (drv as DataRowView).Row;
-				DataTable dt = PrzekDT5;
 				string SWO1 = PrzekrojCmb5.SelectedValue.ToString();
 				DataRow[] rekords = PrzekDT5.Select("ID=" + SWO1);
 				for (int i = 0; i < rekords.Length; i++)
@@ -474,9 +459,6 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				DataRowView drv = PrzekrojCmb6.SelectedItem as DataRowView;
-				DataRow dr = (drv as DataRowView).Row;
-				DataTable dt = PrzekDT6;
 				string SWO1 = PrzekrojCmb6.SelectedValue.ToString();
 				DataRow[] rekords = PrzekDT6.Select("ID=" + SWO1);
 				for (int i = 0; i < rekords.Length; i++)
@@ -493,9 +475,6 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				DataRowView drv = PrzekrojCmb7.SelectedItem as DataRowView;
-				DataRow dr = (drv as DataRowView).Row;
-				DataTable dt = PrzekDT7;
 				string SWO1 = PrzekrojCmb7.SelectedValue.ToString();
 				DataRow[] rekords = PrzekDT7.Select("ID=" + SWO1);
 				for (int i = 0; i < rekords.Length; i++)
@@ -512,9 +491,6 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				DataRowView drv = PrzekrojCmb8.SelectedItem as DataRowView;
-				DataRow dr = (drv as DataRowView).Row;
-				DataTable dt = PrzekDT8;
 				string SWO1 = PrzekrojCmb8.SelectedValue.ToString();
 				DataRow[] rekords = PrzekDT8.Select("ID=" + SWO1);
 				for (int i = 0; i < rekords.Length; i++)
@@ -531,9 +507,6 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				DataRowView drv = PrzekrojCmb9.SelectedItem as DataRowView;
-				DataRow dr = (drv as DataRowView).Row;
-				DataTable dt = PrzekDT9;
 				string SWO1 = PrzekrojCmb9.SelectedValue.ToString();
 				DataRow[] rekords = PrzekDT9.Select("ID=" + SWO1);
 				for (int i = 0; i < rekords.Length; i++)
@@ -550,9 +523,6 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				DataRowView drv = PrzekrojCmb10.SelectedItem as DataRowView;
-				DataRow dr = (drv as DataRowView).Row;
-				DataTable dt = PrzekDT10;
 				string SWO1 = PrzekrojCmb10.SelectedValue.ToString();
 				DataRow[] rekords = PrzekDT10.Select("ID=" + SWO1);
 				for (int i = 0; i < rekords.Length; i++)
@@ -569,9 +539,6 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				DataRowView drv = PrzekrojCmb11.SelectedItem as DataRowView;
-				DataRow dr = (drv as DataRowView).Row;
-				DataTable dt = PrzekDT11;
 				string SWO1 = PrzekrojCmb11.SelectedValue.ToString();
 				DataRow[] rekords = PrzekDT11.Select("ID=" + SWO1);
 				for (int i = 0; i < rekords.Length; i++)
@@ -588,9 +555,6 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				DataRowView drv = PrzekrojCmb12.SelectedItem as DataRowView;
-				DataRow dr = (drv as DataRowView).Row;
-				DataTable dt = PrzekDT12;
 				string SWO1 = PrzekrojCmb12.SelectedValue.ToString();
 				DataRow[] rekords = PrzekDT12.Select("ID=" + SWO1);
 				for (int i = 0; i < rekords.Length; i++)
