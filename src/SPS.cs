@@ -376,15 +376,15 @@ namespace SPS
 			{
 				// SelectedValue is the integer ID column, so the filter below compares numbers,
 				// for example "ID=15".
-				string SWO1 = PrzekrojCmb1.SelectedValue.ToString();
-				DataRow[] rekords = PrzekDT1.Select("ID=" + SWO1);
+				string selectedId = PrzekrojCmb1.SelectedValue.ToString();
+				DataRow[] rekords = PrzekDT1.Select("ID=" + selectedId);
 				// At most one row matches, since IDs are unique. If none matches, the previous
 				// area, label and index are kept.
 				for (int i = 0; i < rekords.Length; i++)
 				{
 					Przekroj1 = zz_StringTool.GetDecimal(rekords[i][2].ToString());
 					Kabel_Opis1 = rekords[i][3].ToString();
-					Kabel_Index1 = SWO1;
+					Kabel_Index1 = selectedId;
 				}
 				// Recalculates only this output. The current total does not depend on cable size.
 				Out1Calc();
@@ -395,13 +395,13 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				string SWO1 = PrzekrojCmb2.SelectedValue.ToString();
-				DataRow[] rekords = PrzekDT2.Select("ID=" + SWO1);
+				string selectedId = PrzekrojCmb2.SelectedValue.ToString();
+				DataRow[] rekords = PrzekDT2.Select("ID=" + selectedId);
 				for (int i = 0; i < rekords.Length; i++)
 				{
 					Przekroj2 = zz_StringTool.GetDecimal(rekords[i][2].ToString());
 					Kabel_Opis2 = rekords[i][3].ToString();
-					Kabel_Index2 = SWO1;
+					Kabel_Index2 = selectedId;
 				}
 				Out2Calc();
 			}	
@@ -411,13 +411,13 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				string SWO1 = PrzekrojCmb3.SelectedValue.ToString();
-				DataRow[] rekords = PrzekDT3.Select("ID=" + SWO1);
+				string selectedId = PrzekrojCmb3.SelectedValue.ToString();
+				DataRow[] rekords = PrzekDT3.Select("ID=" + selectedId);
 				for (int i = 0; i < rekords.Length; i++)
 				{
 					Przekroj3 = zz_StringTool.GetDecimal(rekords[i][2].ToString());
 					Kabel_Opis3 = rekords[i][3].ToString();
-					Kabel_Index3 = SWO1;
+					Kabel_Index3 = selectedId;
 				}
 				Out3Calc();
 			}	
@@ -427,13 +427,13 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				string SWO1 = PrzekrojCmb4.SelectedValue.ToString();
-				DataRow[] rekords = PrzekDT4.Select("ID=" + SWO1);
+				string selectedId = PrzekrojCmb4.SelectedValue.ToString();
+				DataRow[] rekords = PrzekDT4.Select("ID=" + selectedId);
 				for (int i = 0; i < rekords.Length; i++)
 				{
 					Przekroj4 = zz_StringTool.GetDecimal(rekords[i][2].ToString());
 					Kabel_Opis4 = rekords[i][3].ToString();
-					Kabel_Index4 = SWO1;
+					Kabel_Index4 = selectedId;
 				}
 				Out4Calc();
 			}	
@@ -443,13 +443,13 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				string SWO1 = PrzekrojCmb5.SelectedValue.ToString();
-				DataRow[] rekords = PrzekDT5.Select("ID=" + SWO1);
+				string selectedId = PrzekrojCmb5.SelectedValue.ToString();
+				DataRow[] rekords = PrzekDT5.Select("ID=" + selectedId);
 				for (int i = 0; i < rekords.Length; i++)
 				{
 					Przekroj5 = zz_StringTool.GetDecimal(rekords[i][2].ToString());
 					Kabel_Opis5 = rekords[i][3].ToString();
-					Kabel_Index5 = SWO1;
+					Kabel_Index5 = selectedId;
 				}
 				Out5Calc();
 			}
@@ -459,13 +459,13 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				string SWO1 = PrzekrojCmb6.SelectedValue.ToString();
-				DataRow[] rekords = PrzekDT6.Select("ID=" + SWO1);
+				string selectedId = PrzekrojCmb6.SelectedValue.ToString();
+				DataRow[] rekords = PrzekDT6.Select("ID=" + selectedId);
 				for (int i = 0; i < rekords.Length; i++)
 				{
 					Przekroj6 = zz_StringTool.GetDecimal(rekords[i][2].ToString());
 					Kabel_Opis6 = rekords[i][3].ToString();
-					Kabel_Index6 = SWO1;
+					Kabel_Index6 = selectedId;
 				}
 				Out6Calc();
 			}
@@ -475,13 +475,13 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				string SWO1 = PrzekrojCmb7.SelectedValue.ToString();
-				DataRow[] rekords = PrzekDT7.Select("ID=" + SWO1);
+				string selectedId = PrzekrojCmb7.SelectedValue.ToString();
+				DataRow[] rekords = PrzekDT7.Select("ID=" + selectedId);
 				for (int i = 0; i < rekords.Length; i++)
 				{
 					Przekroj7 = zz_StringTool.GetDecimal(rekords[i][2].ToString());
 					Kabel_Opis7 = rekords[i][3].ToString();
-					Kabel_Index7 = SWO1;
+					Kabel_Index7 = selectedId;
 				}
 				Out7Calc();
 			}
@@ -491,13 +491,13 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				string SWO1 = PrzekrojCmb8.SelectedValue.ToString();
-				DataRow[] rekords = PrzekDT8.Select("ID=" + SWO1);
+				string selectedId = PrzekrojCmb8.SelectedValue.ToString();
+				DataRow[] rekords = PrzekDT8.Select("ID=" + selectedId);
 				for (int i = 0; i < rekords.Length; i++)
 				{
 					Przekroj8 = zz_StringTool.GetDecimal(rekords[i][2].ToString());
 					Kabel_Opis8 = rekords[i][3].ToString();
-					Kabel_Index8 = SWO1;
+					Kabel_Index8 = selectedId;
 				}
 				Out8Calc();
 			}
@@ -507,13 +507,13 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				string SWO1 = PrzekrojCmb9.SelectedValue.ToString();
-				DataRow[] rekords = PrzekDT9.Select("ID=" + SWO1);
+				string selectedId = PrzekrojCmb9.SelectedValue.ToString();
+				DataRow[] rekords = PrzekDT9.Select("ID=" + selectedId);
 				for (int i = 0; i < rekords.Length; i++)
 				{
 					Przekroj9 = zz_StringTool.GetDecimal(rekords[i][2].ToString());
 					Kabel_Opis9 = rekords[i][3].ToString();
-					Kabel_Index9 = SWO1;
+					Kabel_Index9 = selectedId;
 				}
 				Out9Calc();
 			}
@@ -523,13 +523,13 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				string SWO1 = PrzekrojCmb10.SelectedValue.ToString();
-				DataRow[] rekords = PrzekDT10.Select("ID=" + SWO1);
+				string selectedId = PrzekrojCmb10.SelectedValue.ToString();
+				DataRow[] rekords = PrzekDT10.Select("ID=" + selectedId);
 				for (int i = 0; i < rekords.Length; i++)
 				{
 					Przekroj10 = zz_StringTool.GetDecimal(rekords[i][2].ToString());
 					Kabel_Opis10 = rekords[i][3].ToString();
-					Kabel_Index10 = SWO1;
+					Kabel_Index10 = selectedId;
 				}
 				Out10Calc();
 			}	
@@ -539,13 +539,13 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				string SWO1 = PrzekrojCmb11.SelectedValue.ToString();
-				DataRow[] rekords = PrzekDT11.Select("ID=" + SWO1);
+				string selectedId = PrzekrojCmb11.SelectedValue.ToString();
+				DataRow[] rekords = PrzekDT11.Select("ID=" + selectedId);
 				for (int i = 0; i < rekords.Length; i++)
 				{
 					Przekroj11 = zz_StringTool.GetDecimal(rekords[i][2].ToString());
 					Kabel_Opis11 = rekords[i][3].ToString();
-					Kabel_Index11 = SWO1;
+					Kabel_Index11 = selectedId;
 				}
 				Out11Calc();
 			}
@@ -555,13 +555,13 @@ namespace SPS
 		{
 			if (loaded == true)
 			{
-				string SWO1 = PrzekrojCmb12.SelectedValue.ToString();
-				DataRow[] rekords = PrzekDT12.Select("ID=" + SWO1);
+				string selectedId = PrzekrojCmb12.SelectedValue.ToString();
+				DataRow[] rekords = PrzekDT12.Select("ID=" + selectedId);
 				for (int i = 0; i < rekords.Length; i++)
 				{
 					Przekroj12 = zz_StringTool.GetDecimal(rekords[i][2].ToString());
 					Kabel_Opis12 = rekords[i][3].ToString();
-					Kabel_Index12 = SWO1;
+					Kabel_Index12 = selectedId;
 				}
 				Out12Calc();
 			}
