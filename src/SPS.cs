@@ -281,22 +281,15 @@ namespace SPS
 
 			// Placeholder row with ID 0 and area 0. It matches the default Kabel_Index "0" and
 			// Przekroj 0, and KabelRes treats area 0 as a special case.
-			object[] _obj1 = new object[] { 0, "----", 0, "mm2" };
-			PrzekDT1.Rows.Add(_obj1);
+			PrzekDT1.Rows.Add(0, "----", 0, "mm2");
 			// IDs must stay unique, because the handlers look a row up by ID and the last match
 			// wins.
-			object[] _obj2 = new object[] { 3, "CU", 0.35, "0.35" };
-			PrzekDT1.Rows.Add(_obj2);
-			object[] _obj3 = new object[] { 5, "CU", 0.50, "0.5" };
-			PrzekDT1.Rows.Add(_obj3);
-			object[] _obj4 = new object[] { 7, "CU", 0.75, "0.75" };
-			PrzekDT1.Rows.Add(_obj4);
-			object[] _obj5 = new object[] { 10, "CU", 1, "1.0" };
-			PrzekDT1.Rows.Add(_obj5);
-			object[] _obj6 = new object[] { 15, "CU", 1.50, "1.5" };
-			PrzekDT1.Rows.Add(_obj6);
-			object[] _obj7 = new object[] { 25, "CU", 2.50, "2.5" };
-			PrzekDT1.Rows.Add(_obj7);
+			PrzekDT1.Rows.Add(3, "CU", 0.35, "0.35");
+			PrzekDT1.Rows.Add(5, "CU", 0.50, "0.5");
+			PrzekDT1.Rows.Add(7, "CU", 0.75, "0.75");
+			PrzekDT1.Rows.Add(10, "CU", 1, "1.0");
+			PrzekDT1.Rows.Add(15, "CU", 1.50, "1.5");
+			PrzekDT1.Rows.Add(25, "CU", 2.50, "2.5");
 
 			// Each combo gets its own table. WinForms combos bound to the same data source share
 			// one currency position, so picking a size in one box would move all twelve.
