@@ -370,15 +370,15 @@ namespace SPS
         /// </summary>
         private void Radio24_CheckedChanged(object sender, EventArgs e)
 		{
-            NapiecieHUpDown.Value = Convert.ToDecimal(27.2);
-            NapiecieLUpDown.Value = Convert.ToDecimal(23);
+            NapiecieHUpDown.Value = 27.2m;
+            NapiecieLUpDown.Value = 23m;
             Napiecie = Convert.ToDouble(NapiecieHUpDown.Value);
             NapiecieL = Convert.ToDouble(NapiecieLUpDown.Value);
 		}
    		private void Radio12_CheckedChanged(object sender, EventArgs e)
 		{
-            NapiecieHUpDown.Value = Convert.ToDecimal(13.6);
-            NapiecieLUpDown.Value = Convert.ToDecimal(11.5);
+            NapiecieHUpDown.Value = 13.6m;
+            NapiecieLUpDown.Value = 11.5m;
             Napiecie = Convert.ToDouble(NapiecieHUpDown.Value);
             NapiecieL = Convert.ToDouble(NapiecieLUpDown.Value);
 		}
