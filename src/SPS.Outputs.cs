@@ -159,7 +159,7 @@ namespace SPS
             SpadekVTxt1.Text = Math.Min(Napiecie, tmp_v).ToString("0.00");
             NapiecieVTxt1.Text = Math.Max(0.0, Napiecie - tmp_v).ToString("0.00");
             // Battery mode subtracts the same drop from NapiecieL, floored at zero.
-            NapiecieLTxt1.Text = Math.Max(0.0, NapiecieL - tmp_v * (NapiecieL / NapiecieL)).ToString("0.00");
+            NapiecieLTxt1.Text = Math.Max(0.0, NapiecieL - tmp_v).ToString("0.00");
 		}
 		private void Out2Calc()
 		{
@@ -167,7 +167,7 @@ namespace SPS
             double tmp_v = Res2 * Prad2;
             SpadekVTxt2.Text = Math.Min(Napiecie, tmp_v).ToString("0.00");
             NapiecieVTxt2.Text = Math.Max(0.0, Napiecie - tmp_v).ToString("0.00");
-            NapiecieLTxt2.Text = Math.Max(0.0, NapiecieL - tmp_v * (NapiecieL / NapiecieL)).ToString("0.00");
+            NapiecieLTxt2.Text = Math.Max(0.0, NapiecieL - tmp_v).ToString("0.00");
 		}
 		private void Out3Calc()
 		{
@@ -175,7 +175,7 @@ namespace SPS
             double tmp_v = Res3 * Prad3;
             SpadekVTxt3.Text = Math.Min(Napiecie, tmp_v).ToString("0.00");
             NapiecieVTxt3.Text = Math.Max(0.0, Napiecie - tmp_v).ToString("0.00");
-            NapiecieLTxt3.Text = Math.Max(0.0, NapiecieL - tmp_v * (NapiecieL / NapiecieL)).ToString("0.00");
+            NapiecieLTxt3.Text = Math.Max(0.0, NapiecieL - tmp_v).ToString("0.00");
 		}
 		private void Out4Calc()
 		{
@@ -183,7 +183,7 @@ namespace SPS
             double tmp_v = Res4 * Prad4;
             SpadekVTxt4.Text = Math.Min(Napiecie, tmp_v).ToString("0.00");
             NapiecieVTxt4.Text = Math.Max(0.0, Napiecie - tmp_v).ToString("0.00");
-            NapiecieLTxt4.Text = Math.Max(0.0, NapiecieL - tmp_v * (NapiecieL / NapiecieL)).ToString("0.00");
+            NapiecieLTxt4.Text = Math.Max(0.0, NapiecieL - tmp_v).ToString("0.00");
 		}
 	    private void Out5Calc()
 		{
@@ -191,7 +191,7 @@ namespace SPS
             double tmp_v = Res5 * Prad5;
             SpadekVTxt5.Text = Math.Min(Napiecie, tmp_v).ToString("0.00");
             NapiecieVTxt5.Text = Math.Max(0.0, Napiecie - tmp_v).ToString("0.00");
-            NapiecieLTxt5.Text = Math.Max(0.0, NapiecieL - tmp_v * (NapiecieL / NapiecieL)).ToString("0.00");
+            NapiecieLTxt5.Text = Math.Max(0.0, NapiecieL - tmp_v).ToString("0.00");
 		}
 		private void Out6Calc()
 		{
@@ -199,7 +199,7 @@ namespace SPS
             double tmp_v = Res6 * Prad6;
             SpadekVTxt6.Text = Math.Min(Napiecie, tmp_v).ToString("0.00");
             NapiecieVTxt6.Text = Math.Max(0.0, Napiecie - tmp_v).ToString("0.00");
-            NapiecieLTxt6.Text = Math.Max(0.0, NapiecieL - tmp_v * (NapiecieL / NapiecieL)).ToString("0.00");
+            NapiecieLTxt6.Text = Math.Max(0.0, NapiecieL - tmp_v).ToString("0.00");
 		}
 		private void Out7Calc()
 		{
@@ -207,7 +207,7 @@ namespace SPS
             double tmp_v = Res7 * Prad7;
             SpadekVTxt7.Text = Math.Min(Napiecie, tmp_v).ToString("0.00");
             NapiecieVTxt7.Text = Math.Max(0.0, Napiecie - tmp_v).ToString("0.00");
-            NapiecieLTxt7.Text = Math.Max(0.0, NapiecieL - tmp_v * (NapiecieL / NapiecieL)).ToString("0.00");
+            NapiecieLTxt7.Text = Math.Max(0.0, NapiecieL - tmp_v).ToString("0.00");
 		}
 	    private void Out8Calc()
 		{
@@ -215,7 +215,7 @@ namespace SPS
             double tmp_v = Res8 * Prad8;
             SpadekVTxt8.Text = Math.Min(Napiecie, tmp_v).ToString("0.00");
             NapiecieVTxt8.Text = Math.Max(0.0, Napiecie - tmp_v).ToString("0.00");
-            NapiecieLTxt8.Text = Math.Max(0.0, NapiecieL - tmp_v * (NapiecieL / NapiecieL)).ToString("0.00");
+            NapiecieLTxt8.Text = Math.Max(0.0, NapiecieL - tmp_v).ToString("0.00");
 		}
 	    private void Out9Calc()
 		{
@@ -223,7 +223,7 @@ namespace SPS
             double tmp_v = Res9 * Prad9;
             SpadekVTxt9.Text = Math.Min(Napiecie, tmp_v).ToString("0.00");
             NapiecieVTxt9.Text = Math.Max(0.0, Napiecie - tmp_v).ToString("0.00");
-            NapiecieLTxt9.Text = Math.Max(0.0, NapiecieL - tmp_v * (NapiecieL / NapiecieL)).ToString("0.00");
+            NapiecieLTxt9.Text = Math.Max(0.0, NapiecieL - tmp_v).ToString("0.00");
 		}
 		private void Out10Calc()
 		{
@@ -231,7 +231,7 @@ namespace SPS
             double tmp_v = Res10 * Prad10;
             SpadekVTxt10.Text = Math.Min(Napiecie, tmp_v).ToString("0.00");
             NapiecieVTxt10.Text = Math.Max(0.0, Napiecie - tmp_v).ToString("0.00");
-            NapiecieLTxt10.Text = Math.Max(0.0, NapiecieL - tmp_v * (NapiecieL / NapiecieL)).ToString("0.00");
+            NapiecieLTxt10.Text = Math.Max(0.0, NapiecieL - tmp_v).ToString("0.00");
 		}
 		private void Out11Calc()
 		{
@@ -239,7 +239,7 @@ namespace SPS
             double tmp_v = Res11 * Prad11;
             SpadekVTxt11.Text = Math.Min(Napiecie, tmp_v).ToString("0.00");
             NapiecieVTxt11.Text = Math.Max(0.0, Napiecie - tmp_v).ToString("0.00");
-            NapiecieLTxt11.Text = Math.Max(0.0, NapiecieL - tmp_v * (NapiecieL / NapiecieL)).ToString("0.00");
+            NapiecieLTxt11.Text = Math.Max(0.0, NapiecieL - tmp_v).ToString("0.00");
 		}
 		private void Out12Calc()
 		{
@@ -247,7 +247,7 @@ namespace SPS
             double tmp_v = Res12 * Prad12;
             SpadekVTxt12.Text = Math.Min(Napiecie, tmp_v).ToString("0.00");
             NapiecieVTxt12.Text = Math.Max(0.0, Napiecie - tmp_v).ToString("0.00");
-            NapiecieLTxt12.Text = Math.Max(0.0, NapiecieL - tmp_v * (NapiecieL / NapiecieL)).ToString("0.00");
+            NapiecieLTxt12.Text = Math.Max(0.0, NapiecieL - tmp_v).ToString("0.00");
         }
 		#endregion
         #region EVENT METODY WYJSC
